@@ -197,7 +197,7 @@ public sealed partial class ScanForm : DevComponents.DotNetBar.Office2007Form {
         sharedValue = args.Length > 0 ? args[0] : Environment.SystemDirectory;
         string name = Settings.Default.RemovalToolString;
         if (GlobalFindAtom(name) != 0) {
-            MessageBox.Show(name + " is already running.");
+            MessageBox.Show(name + " is already running.", name);
             return;
         }
         ushort atom = GlobalAddAtom(name);
