@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Security.Cryptography;
 using System.Windows.Forms;
 using LansaVo.AntiVirus.Scan.Properties;
 
@@ -259,12 +260,13 @@ public sealed partial class ScanForm : DevComponents.DotNetBar.Office2007Form {
             string[] files = Directory.GetFiles(sharedValue);
             ScannedCount = 0;
             this.PercentComplete = 0;
+            MD5 md5 = MD5.Create();
             foreach (string file in files) {
                 this.Invoke(new StatusHandler(this.SetStatus), file);
                 string name = null;
                 try {
                     this.buffer = File.ReadAllBytes(file);
-                    valueMap.TryGetValue(BitConverter.ToString(System.Security.Cryptography.MD5.Create().ComputeHash(this.buffer)).Replace("-", "").ToLower(), out name);
+                    valueMap.TryGetValue(BitConverter.ToString(md5.ComputeHash(this.buffer)).Replace("-", "").ToLower(), out name);
                 } catch (Exception) { }
                 if (name != null && !IgnoredFiles.Contains(file)) {
                     FoundFiles.Add(file);
