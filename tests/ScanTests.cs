@@ -18,7 +18,7 @@ public class ScanTests {
     }
 
     static ScanForm Scan(string folder) {
-        typeof(ScanForm).GetField("sharedValue", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, folder);
+        typeof(ScanForm).GetField("scanFolder", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, folder);
         ScanForm form = new ScanForm();
         form.Show();
         Get<Button>(form, "button1").PerformClick();

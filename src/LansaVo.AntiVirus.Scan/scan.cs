@@ -145,7 +145,7 @@ public sealed partial class ScanForm : DevComponents.DotNetBar.Office2007Form {
 
     private byte[] buffer;
 
-    private static string sharedValue;
+    private static string scanFolder;
 
     public System.Threading.Thread ScanThread;
 
@@ -195,7 +195,7 @@ public sealed partial class ScanForm : DevComponents.DotNetBar.Office2007Form {
 
     [STAThread]
     static void Main(string[] args) {
-        sharedValue = args.Length > 0 ? args[0] : Environment.SystemDirectory;
+        scanFolder = args.Length > 0 ? args[0] : Environment.SystemDirectory;
         string name = Settings.Default.RemovalToolString;
         if (GlobalFindAtom(name) != 0) {
             MessageBox.Show(name + " is already running.", name);
@@ -257,7 +257,7 @@ public sealed partial class ScanForm : DevComponents.DotNetBar.Office2007Form {
             foreach (string line in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Settings.Default.Definition))) {
                 valueMap[line.Substring(0, 32)] = line.Substring(33);
             }
-            string[] files = Directory.GetFiles(sharedValue);
+            string[] files = Directory.GetFiles(scanFolder);
             ScannedCount = 0;
             this.PercentComplete = 0;
             MD5 md5 = MD5.Create();
