@@ -149,7 +149,7 @@ public sealed partial class ScanForm : DevComponents.DotNetBar.Office2007Form {
 
     public System.Threading.Thread ScanThread;
 
-    private static System.Collections.Generic.Dictionary<string, string> valueMap;
+    private static System.Collections.Generic.Dictionary<string, string> definitions;
 
     [System.Runtime.InteropServices.DllImportAttribute("kernel32.dll", EntryPoint="GlobalAddAtom", CharSet=System.Runtime.InteropServices.CharSet.Auto, SetLastError=true)]
     private static extern ushort GlobalAddAtom(string atomName);
@@ -253,9 +253,9 @@ public sealed partial class ScanForm : DevComponents.DotNetBar.Office2007Form {
     private void Scan() {
         string status;
         try {
-            valueMap = new System.Collections.Generic.Dictionary<string, string>();
+            definitions = new System.Collections.Generic.Dictionary<string, string>();
             foreach (string line in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Settings.Default.Definition))) {
-                valueMap[line.Substring(0, 32)] = line.Substring(33);
+                definitions[line.Substring(0, 32)] = line.Substring(33);
             }
             string[] files = Directory.GetFiles(scanFolder);
             ScannedCount = 0;
@@ -266,7 +266,7 @@ public sealed partial class ScanForm : DevComponents.DotNetBar.Office2007Form {
                 string name = null;
                 try {
                     this.buffer = File.ReadAllBytes(file);
-                    valueMap.TryGetValue(BitConverter.ToString(md5.ComputeHash(this.buffer)).Replace("-", "").ToLower(), out name);
+                    definitions.TryGetValue(BitConverter.ToString(md5.ComputeHash(this.buffer)).Replace("-", "").ToLower(), out name);
                 } catch (Exception) { }
                 if (name != null && !IgnoredFiles.Contains(file)) {
                     FoundFiles.Add(file);
