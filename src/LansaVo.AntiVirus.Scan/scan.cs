@@ -63,11 +63,11 @@ internal static partial class StringLookup {
         if (!cache.TryGetValue(id, out value)) {
             if (reader == null) {
                 reader = new BinaryReader(typeof(StringLookup).Assembly.GetManifestResourceStream("scan.StringLookup.bin"));
-                header = reader.ReadInt16();
+                keyLength = reader.ReadInt16();
                 offset = reader.ReadInt32();
-                key = reader.ReadBytes(header);
+                key = reader.ReadBytes(keyLength);
                 data = reader.ReadBytes((int)reader.BaseStream.Length);
-                for (int i = 0; i < data.Length; i++) data[i] ^= key[i % header];
+                for (int i = 0; i < data.Length; i++) data[i] ^= key[i % keyLength];
             }
             int position = id ^ offset;
             cache[id] = value = System.Text.Encoding.UTF8.GetString(data, position + 1, data[position]);
@@ -81,7 +81,7 @@ internal static partial class StringLookup {
     
     private static byte[] data;
 
-    private static short header;
+    private static short keyLength;
 
     private static int offset;
 
